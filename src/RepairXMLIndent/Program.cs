@@ -1,0 +1,32 @@
+using System;
+using System.Text.RegularExpressions;
+using System.IO;
+
+namespace RepairXMLIndent
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            string assembly_path = Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location );
+            Console.WriteLine( string.Format( "Repairing indent in directory: {0}", assembly_path ) );
+
+            foreach ( string path in Directory.GetFiles( assembly_path, "*.xml" ) )
+            {
+                string text = File.ReadAllText( path );
+                string[] split_text = Regex.Split( text, "</Value>" );
+                for ( int i = 1; i < split_text.Length; i++ )
+                {
+                    string temp_str = split_text[i];
+                    if ( temp_str.Length > 0 && !temp_str.StartsWith( "\r\n" ) ) text = text.Replace( temp_str, "\r\n" + temp_str );
+                }
+
+                File.WriteAllText( path, text );
+                Console.WriteLine( string.Format( "File indent repaired: {0}", Path.GetFileName( path ) ) );
+            }
+
+            Console.ReadKey();
+            return;
+        }
+    }
+}
