@@ -18,8 +18,9 @@ namespace RepairXMLIndent
                 for ( int i = 1; i < split_text.Length; i++ )
                 {
                     string temp_str = split_text[i];
-                    if ( temp_str.Length > 0 && !temp_str.StartsWith( "\r\n" ) ) text = text.Replace( temp_str, "\r\n" + temp_str );
+                    if ( temp_str.Length > 0 && !temp_str.StartsWith( "\r\n" ) ) split_text[i] = "\r\n" + temp_str;
                 }
+                text = string.Join( "</Value>", split_text );
 
                 File.WriteAllText( path, text );
                 Console.WriteLine( string.Format( "File indent repaired: {0}", Path.GetFileName( path ) ) );
