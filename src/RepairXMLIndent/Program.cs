@@ -17,8 +17,8 @@ namespace RepairXMLIndent
                 string[] split_text = Regex.Split( text, "</Value>" );
                 for ( int i = 1; i < split_text.Length; i++ )
                 {
-                    string temp_str = split_text[i];
-                    if ( temp_str.Length > 0 && !temp_str.StartsWith( "\r\n" ) ) split_text[i] = "\r\n" + temp_str;
+                    string after_value = split_text[i];
+                    if ( after_value.Length > 0 && !after_value.StartsWith( "\r\n" ) ) split_text[i] = "\r\n" + after_value;
                 }
                 text = string.Join( "</Value>", split_text );
 
